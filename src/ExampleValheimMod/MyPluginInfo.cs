@@ -1,0 +1,12 @@
+namespace ExampleValheimMod;
+
+// Values must stay in sync with the [BepInPlugin(...)] attribute in Plugin.cs.
+public static class MyPluginInfo
+{
+    /// <summary>
+    /// These constants feed the load notice, so mismatched values log a wrong name or version.
+    /// </summary>
+    public const string PLUGIN_GUID = "ExampleValheimMod";
+    public const string PLUGIN_NAME = "ExampleValheimMod";
+    public const string PLUGIN_VERSION = "1.0.1";
+}
