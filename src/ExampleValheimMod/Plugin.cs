@@ -30,7 +30,7 @@ public class Plugin : BaseUnityPlugin
     /// Removes only the patches made under this Harmony id, so other mods' patches on Player stay
     /// in place.
     /// </summary>
-    private void OnDestroy() => _harmony.UnpatchSelf();
+    private void OnDestroy() => _harmony.UnpatchAll(_harmony.Id);
 
     // Example Harmony patch: log a greeting whenever the local player spawns.
     [HarmonyPatch(typeof(Player), "OnSpawned")]
