@@ -1,6 +1,6 @@
 namespace ExampleValheimMod;
 
-// Values must stay in sync with the [BepInPlugin(...)] attribute in Plugin.cs.
+// Plugin's [BepInPlugin(...)] and Harmony id take these.
 public static class MyPluginInfo
 {
     /// <summary>

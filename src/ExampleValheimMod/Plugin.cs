@@ -5,11 +5,11 @@ using HarmonyLib;
 
 namespace ExampleValheimMod;
 
-[BepInPlugin("ExampleValheimMod", "ExampleValheimMod", "1.0.1")]
+[BepInPlugin(MyPluginInfo.PLUGIN_GUID, MyPluginInfo.PLUGIN_NAME, MyPluginInfo.PLUGIN_VERSION)]
 public class Plugin : BaseUnityPlugin
 {
     internal static ManualLogSource Log;
-    private readonly Harmony _harmony = new Harmony("ExampleValheimMod");
+    private readonly Harmony _harmony = new Harmony(MyPluginInfo.PLUGIN_GUID);
 
     // Configuration entries. The user edits config/ExampleValheimMod.cfg.
     private static ConfigEntry<bool> _greetOnSpawn;
